@@ -2,18 +2,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The engine stand-in is one static scene: tests run one at a time, each on a fresh scene.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 /// <summary>The start, the front cover and the back cover, driven through the host's commands.</summary>
-public class CoverTests
+public class CoverTests : BookTest
 {
-	Host host = Host.Start();
-
-	bool Playing(string name) { return host.Find(name).GetComponent<AudioSource>().isPlaying; }
-	bool Bool(string name, string parameter) { return host.Find(name).GetComponent<Animator>().GetBool(parameter); }
-	bool Shown(string name) { return host.Find(name).activeInHierarchy; }
-
 	[Fact]
 	public void StartOpensOnTheFrontCoverAlone()
 	{
