@@ -19,7 +19,7 @@ public static partial class Scene
 		GameObject script = Make(name, container, page);
 		GameObject ui = Make(uiName, container, typeof(RectTransform));
 		page.GetField(uiName).SetValue(script.GetComponent(page), ui);
-		GameObject keys = Make("PianoKeys", script.transform);
+		GameObject keys = Make("Keyboard", script.transform);
 		for (int i = 1; i <= 13; i++)
 		{
 			GameObject key = Key(i <= 8 ? "Tone_" + i : "Black_" + (i - 8), keys.transform, i <= 8 ? white : black);
@@ -31,12 +31,12 @@ public static partial class Scene
 		return script;
 	}
 
-	/// <summary>Notes parent whose children each hold one note image, Note_1 to Note_count.</summary>
-	static void Notes(string name, Transform parent, int count)
+	/// <summary>Notes parent whose children each hold one note image, Note_1 to Note_count (or 1 to count).</summary>
+	static void Notes(string name, Transform parent, int count, string prefix = "Note_")
 	{
 		GameObject notes = Make(name, parent, typeof(RectTransform));
 		for (int i = 1; i <= count; i++)
-			Make("Note_" + i, Make("NoteHolder_" + i, notes.transform, typeof(RectTransform)).transform, typeof(RectTransform), typeof(Image));
+			Make(prefix + i, Make("NoteHolder_" + i, notes.transform, typeof(RectTransform)).transform, typeof(RectTransform), typeof(Image));
 	}
 
 	/// <summary>The melody object that plays when the page opens, lighting the page's stickers.</summary>

@@ -27,6 +27,7 @@ namespace UnityEngine
 		{
 			bools.Clear();
 			triggers.Clear();
+			stopped = false;
 		}
 	}
 
