@@ -42,9 +42,7 @@ public class Page_11 : BaseMono
         {
            
             case "Cat":
-                // Reads the same bool name as page 10's cat, so this cat's animator must use that
-                // parameter.
-                if (CatAnim.GetComponent<Animator>().GetBool("Page10Cat"))
+                if (CatAnim.GetComponent<Animator>().GetBool("Page11Cat"))
                 {
                     StopAllAnims();
                 }
@@ -71,9 +69,10 @@ public class Page_11 : BaseMono
     /// </summary>
     public void OnIconClick(int P)
     {
+        bool wasPlaying = LessonsSound_AudioList[P].isPlaying;
         for (int i = 0; i < LessonsSound_AudioList.Length; i++)
         {
-            if (LessonsSound_AudioList[P].isPlaying)
+            if (wasPlaying)
             {
                 Debug.LogError("On Icon Click in Ifff... : " +i+ " : " +P);
                 StopAllAnims();

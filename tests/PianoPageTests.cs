@@ -90,6 +90,7 @@ public class PianoPageTests : BookTest
 	[InlineData(7, "Miss_Open_melody", "Bluesticker_normal")]
 	[InlineData(8, "Page_8_Piano_Open", "Bluestikcer_normal")]
 	[InlineData(9, "Page_9_Piano_Open", "Bluestikcer_normal")]
+	[InlineData(10, "Page_10_Piano_Open", "Highlight_Sprite_9")]
 	public void HomeStopsThePageAndOpensTheCover(int page, string melody, string normal)
 	{
 		// The melody's stop puts its stickers back even once the page is hidden.
