@@ -31,6 +31,7 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>Plays until Stop; as in Unity, a disabled source won't play and deactivation stops it.</summary>
 	public class AudioSource : Behaviour
 	{
 		public bool isPlaying { get; private set; }

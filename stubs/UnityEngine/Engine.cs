@@ -101,7 +101,7 @@ namespace UnityEngine
 				Send(mouseTarget, "OnMouseUp");
 				mouseTarget = null;
 			}
-			foreach (MonoBehaviour b in Behaviours().Where(b => b.enabled).ToList())
+			foreach (MonoBehaviour b in Behaviours().ToList())
 			{
 				if (b == null || !b.isActiveAndEnabled)
 					continue;
