@@ -63,7 +63,6 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public bool orthographic { get; set; } = true;
 		public float orthographicSize { get; set; } = 5f;
 		public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
 

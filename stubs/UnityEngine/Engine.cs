@@ -31,8 +31,6 @@ namespace UnityEngine
 		/// <summary>What the scripts logged or asked the phone to do; the host prints and clears it.</summary>
 		public static readonly List<string> Output = new List<string>();
 
-		public static IEnumerable<GameObject> Roots { get { return roots.ToList(); } }
-
 		/// <summary>Every object of the scene, depth first in hierarchy order, inactive ones included.</summary>
 		public static IEnumerable<GameObject> Objects()
 		{

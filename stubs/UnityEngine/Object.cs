@@ -82,8 +82,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-
 		public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
 		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
 
@@ -164,11 +162,8 @@ namespace UnityEngine
 		public override string name { get { return owner.name; } set { owner.name = value; } }
 		public string tag { get { return owner.tag; } set { owner.tag = value; } }
 
-		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public T GetComponent<T>() { return owner.GetComponent<T>(); }
 		public T GetComponentInChildren<T>(bool includeInactive = false) { return owner.GetComponentInChildren<T>(includeInactive); }
-		public void SendMessage(string methodName, SendMessageOptions options = SendMessageOptions.RequireReceiver) { owner.SendMessage(methodName, options); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options = SendMessageOptions.RequireReceiver) { owner.BroadcastMessage(methodName, options); }
 	}
 
 	public class Behaviour : Component
@@ -262,7 +257,6 @@ namespace UnityEngine
 
 		/// <summary>A direct child by exact name, inactive ones included.</summary>
 		public Transform FindChild(string name) { return children.FirstOrDefault(c => c.name == name); }
-		public Transform Find(string name) { return FindChild(name); }
 
 		public void Rotate(float xAngle, float yAngle, float zAngle)
 		{
