@@ -77,8 +77,7 @@ public static partial class Scene
 		Notes("Notes_4_Page", ui, 8);
 		Set(page.GetComponent<Page_4>(), "LowerCatSound", Button("LowerCatSound", ui, typeof(Page_4_LowerCat), ("CatPose", 2), ("TrainWheelpose", 4), ("CarWheelpose", 4), ("Smoke", 4)).GetComponent<AudioSource>());
 		Set(page.GetComponent<Page_4>(), "CatSound", Button("CatSound", ui, typeof(Page_4_HigherCat), ("Catpose", 2)).GetComponent<AudioSource>());
-		GameObject frame = Make("frame_change", ui, typeof(RectTransform), typeof(Image), typeof(Animator));
-		Button("Page4Cat", ui, typeof(Page_4_Cat)).GetComponent<Page_4_Cat>().frame_change = frame;
+		Button("Page4Cat", ui, typeof(Page_4_Cat)).GetComponent<Page_4_Cat>().frame_change.AddComponent(typeof(Animator));
 		Button("LowerCat12", ui, typeof(Page_4_LowerCat12), ("Catpose", 2));
 	}
 
