@@ -50,10 +50,12 @@ public class Demo : MonoBehaviour {
 				((InputField)ReferralCode.transform.GetComponent<InputField>()).text = string.Empty ;
 
 			
+			// A body that is not JSON, or a status other than 1 and 0, leaves this message.
+			requiredfieldForLogin.text = "Server Error";
+			Loadingbar.SetActive(false);
             JSONNode RegisterpopUP = JSON.Parse(RegisterWebService.text);
 			print ("1==="+RegisterWebService.text.ToString()+" : "+RegisterpopUP["status"].AsInt);
-				// Statuses 1 and 0 both show responsemessage and hide Loadingbar. Any other status
-				// changes neither.
+				// Statuses 1 and 0 both show responsemessage instead.
 				if(RegisterpopUP["status"].AsInt == 1)
 			{
 				print ("2==="+RegisterpopUP["status"].AsInt);

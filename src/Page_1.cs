@@ -85,7 +85,7 @@ public class Page_1 : BaseMono {
         foreach (Animator anim in anim_list)
         {
             GameObject.FindGameObjectWithTag("Picture_Off").transform.GetComponent<SpriteRenderer>().enabled = false;
-            Miss_Main.SetActive(true);
+            Miss_Main.SetActive(!Miss_Open.activeSelf);
             // Deactivating the guitar pose runs Page_1_Miss_Guitar.OnDisable, which brings back
             // Guitar and the main pose.
             Miss_Guitar.SetActive(false);
@@ -119,7 +119,7 @@ public class Page_1 : BaseMono {
 			foreach (Animator anim in anim_list)
 			{
 				GameObject.FindGameObjectWithTag("Picture_Off").transform.GetComponent<SpriteRenderer>().enabled = false;
-			    Miss_Main.SetActive(true);
+			    Miss_Main.SetActive(!Miss_Open.activeSelf);
 				Miss_Guitar.SetActive(false);
 				anim.SetBool("IsPlay", false);
 				GuitarEnable ();

@@ -88,7 +88,7 @@ public class Page_10 : BaseMono
                 {
                     // Either scene running turns this tap into a stop, so the boy scene never
                     // starts over the teacher.
-                    if (Miss_MM1.transform.GetComponentInChildren<Animator>().GetBool("Page10MM") || Miss_Boy.transform.GetComponentInChildren<Animator>().GetBool("Page10MM_Boy"))
+                    if (Miss_MM1.transform.GetComponentInChildren<Animator>(true).GetBool("Page10MM") || Miss_Boy.transform.GetComponentInChildren<Animator>(true).GetBool("Page10MM_Boy"))
                     {
                         StopAllAnims();
                     }

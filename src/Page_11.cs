@@ -88,9 +88,12 @@ public class Page_11 : BaseMono
                 // size.
                 LessonsSound[P].transform.DOScale(Vector3.one*1.1f, 1f).SetEase(Ease.InOutBack).SetLoops(2, LoopType.Yoyo);
 
-                LessonsSound_AudioList[i].Stop();
-                // The break ends the loop after the first pass, so only index 0 and P are stopped
-                // before P starts.
+                for (int j = 0; j < LessonsSound_AudioList.Length; j++)
+                {
+                    LessonsSound_AudioList[j].Stop();
+                }
+                // The break ends the loop after the first pass, once every sound is stopped and P
+                // starts.
                 LessonsSound_AudioList[P].Play();
                 break;
             }

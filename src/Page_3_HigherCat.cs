@@ -50,6 +50,7 @@ public class Page_3_HigherCat : BaseMono
     public void StopAnim()
     {
         anim.SetBool("Page3HigherCat", false);
+        Counter = 0;
 
             // After 0.1 s, the first child of every Notes_3_Page child that has one goes back to
             // HighlightNote[0].

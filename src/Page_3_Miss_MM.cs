@@ -33,6 +33,7 @@ public class Page_3_Miss_MM : BaseMono
     public void StopAnim()
     {
         anim.SetBool("Page3MM", false);
+        Counter = 0;
         
             // After 0.1 s, every note goes back to HighlightNote[0].
             Invoke("NormalAllNotes", 0.1f);

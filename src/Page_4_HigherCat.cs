@@ -25,6 +25,7 @@ public class Page_4_HigherCat : BaseMono {
 	public void StopAnim()
 	{
 		anim.SetBool("Page4HigherCat",false);
+		Counter = 0;
 		// The 0.1 s delay lets the stop settle before every note is reset.
 		Invoke("NormalAllNotes",0.1f);
 	}

@@ -26,6 +26,7 @@ public class Page_4_Miss_MM : BaseMono {
 	public void StopAnim()
 	{
 		anim.SetBool("Page4MM",false);
+		Counter = 0;
 		// The same delayed reset as the higher cat. Both clear every note under Notes_4_Page,
 		// whichever one was playing.
 		Invoke("NormalAllNotes",0.1f);

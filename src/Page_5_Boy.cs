@@ -43,6 +43,7 @@ public class Page_5_Boy : BaseMono
         Book.transform.GetComponent<Image>().sprite = BookClose;
         Boy.transform.GetComponent<Image>().sprite = BoyAnim[0];
         anim.SetBool("Page5Boy", false);
+        Counter = 0;
     }
 
     //change the note back to normal in Notes 1

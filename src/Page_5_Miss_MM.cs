@@ -28,6 +28,7 @@ public class Page_5_Miss_MM : BaseMono
     public void StopAnim()
     {
         anim.SetBool("Page5MM", false);
+        Counter = 0;
     }
 
    //change the note back to normal in Notes 1

@@ -28,6 +28,7 @@ public class Page_7_Cat : MonoBehaviour {
 
     public void StopAnim()
     {
+        StopAllCoroutines();
         anim.SetBool("Page7Cat", false);
     }
 

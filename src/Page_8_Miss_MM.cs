@@ -24,6 +24,10 @@ public class Page_8_Miss_MM : BaseMono {
 	public void StopAnim()
 	{
 		anim.SetBool("Page8MM", false);
+		Counter = 0;
+		BluekeyNormal();
+		YellowkeyNormal();
+		RedkeyNormal();
 		// StopAnim arrives through every StopAllAnims broadcast, so the notes are reset 0.1 s
 		// after any stop.
 		Invoke("NormalAllNotes", 0.1f);

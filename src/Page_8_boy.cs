@@ -25,6 +25,7 @@ public class Page_8_boy : BaseMono {
 	public void StopAnim()
 	{
 		anim.SetBool("Page8Boy", false);
+		Counter = 0;
 		   // Like Page_8_Miss_MM, stopping resets the notes under "Notes_8_Page" 0.1 s later.
 		   Invoke("NormalAllNotes", 0.1f);
 	

@@ -20,6 +20,7 @@ public class Page_9_Girl : MonoBehaviour {
 	public void StopAnim()
 	{
 		anim.SetBool("Page9Girl", false);
+		Counter = 0;
 		   // The notes under "Notes_9_Page" are reset 0.1 s after every stop, including stops
 		   // broadcast by Page_9.
 		   Invoke("NormalAllNotes", 0.1f);

@@ -29,6 +29,7 @@ public class Page_9_Miss_MM : BaseMono
     public void StopAnim()
     {
         anim.SetBool("Page9MM", false);
+        Counter = 0;
 
         // Methods are invoked by name 0.1 s later, so renaming either one breaks the reset without
         // a compile error.
@@ -99,7 +100,7 @@ public class Page_9_Miss_MM : BaseMono
 
 
     /// <summary>
-    /// Only CounteFlush sets this back to 0.
+    /// CounteFlush and StopAnim set this back to 0.
     /// </summary>
     int Counter;
 

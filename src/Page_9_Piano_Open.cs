@@ -41,6 +41,7 @@ public class Page_9_Piano_Open : MonoBehaviour
 		Bluesticker.transform.GetComponent<SpriteRenderer> ().sprite = Bluestikcer_normal;
 		RedSticker.transform.GetComponent<SpriteRenderer> ().sprite = Redstikcer_normal;
 		Yellowsticker.transform.GetComponent<SpriteRenderer> ().sprite = Yellowstikcer_normal;
+		GreenSticker.transform.GetComponent<SpriteRenderer> ().sprite = Greensticker_normal;
 	}
 	public void PlayAudio()
 	{

@@ -83,8 +83,10 @@ public class Pages10to11Tests : BookTest
 		Assert.Equal(1.1f, host.Find("Lesson_2").transform.localScale.x, 2);
 		Run("wait 1");
 		Assert.Equal(1f, host.Find("Lesson_2").transform.localScale.x, 2);
-		Run("click Page_11 OnIconClick 2");
-		Assert.False(Playing("Lesson_2"));
+		Run("click Page_11 OnIconClick 3");
+		Assert.True(Playing("Lesson_3") && !Playing("Lesson_2"));
+		Run("click Page_11 OnIconClick 3");
+		Assert.False(Playing("Lesson_3"));
 	}
 
 	[Fact]

@@ -18,6 +18,7 @@ public class Pages1to2and6Tests : BookTest
 	{
 		Run("click UI OpenPage 1", "tap Cat");
 		Assert.True(Plays("Cat"));
+		Assert.True(Shown("Miss_Open") && !Shown("Miss_Main"));
 		Run("press Clock");
 		Assert.True(Quiet("Cat") && Quiet("Clock") && Quiet("Miss_Open"));
 		Run("release");

@@ -117,6 +117,25 @@ public class PianoPageTests : BookTest
 		Assert.Equal(new[] { "HighlightKey_0", "HighlightKey_4", "HighlightKey_2" }, new[] { Sprite("Blue_Sticker"), Sprite("Yellow_Sticker"), Sprite("Red_Sticker") });
 	}
 
+	[Theory]
+	[InlineData(3, "click Page_3 OnBtnClick HigherCat", "HigherCatSound", "HighlightNote_1")]
+	[InlineData(3, "tap Miss_MM", "Miss_MM", "HighlightNote_1")]
+	[InlineData(4, "click Page_4 OnBtnClick HigherCat", "CatSound", "HighlightNote_1")]
+	[InlineData(4, "tap Miss_MM", "Miss_MM", "HighlightNote_1")]
+	[InlineData(5, "click Page_5 OnBtnClick Boy", "BoySound", "HighlightNote_1")]
+	[InlineData(5, "tap Miss_MM", "Miss_MM", "HighlightNote_1")]
+	[InlineData(8, "click Page_8 OnBtnClick Boy", "Boysound", "HighlightNote_1")]
+	[InlineData(8, "tap Miss_MM", "Miss_MM", "HighlightNote_1")]
+	[InlineData(9, "click Page_9 OnBtnClick Girl", "GirlSound", "GlowSticker")]
+	[InlineData(9, "tap Miss_MM", "Miss_MM", "HighlightNote_1")]
+	public void AStopMidwayStartsTheNotesOverOnReplay(int page, string toggle, string character, string lit)
+	{
+		string note = "event " + character + " HighlightNotes";
+		Run("click UI OpenPage " + page, toggle, note, note, toggle, "wait 0.1", toggle, note);
+		Assert.Equal(lit, Image("Note_1"));
+		Assert.NotEqual(lit, Image("Note_3"));
+	}
+
 	[Fact]
 	public void Page3HigherCatEvents()
 	{
@@ -263,5 +282,7 @@ public class PianoPageTests : BookTest
 		Assert.Equal(new[] { "CatBg_0", "Greensticker_glow" }, new[] { Image("Page9_UI/Cat"), Sprite("Green_Sticker") });
 		Run("event Page_9_Piano_Open Green");
 		Assert.Equal("Greensticker_normal", Sprite("Green_Sticker"));
+		Run("event Page_9_Piano_Open HighlightGreen", "click Page_9 HomeButtonpage 0", "wait 0.3");
+		Assert.Equal("Greensticker_normal", Sprite("Spread_9/Page_9/Green_Sticker"));
 	}
 }

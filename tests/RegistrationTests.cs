@@ -4,7 +4,9 @@ using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -105,6 +107,31 @@ public class RegistrationTests : IClassFixture<RegisterServer>
 	{
 		HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + RegisterServer.FreePort());
 		Submit("reader@example.com", "R12");
+		Assert.Equal("Server Error", Message);
+		Assert.False(Loading);
+	}
+
+	[Theory]
+	[InlineData("<html>Down for maintenance</html>")]
+	[InlineData("{\"status\":2,\"responsemessage\":\"\"}")]
+	public void UnreadableReplyShowsServerError(string body)
+	{
+		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		Task.Run(() =>
+		{
+			using (TcpClient client = listener.AcceptTcpClient())
+			using (NetworkStream stream = client.GetStream())
+			{
+				StreamReader reader = new StreamReader(stream);
+				while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+				byte[] reply = Encoding.UTF8.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + Encoding.UTF8.GetByteCount(body) + "\r\nConnection: close\r\n\r\n" + body);
+				stream.Write(reply, 0, reply.Length);
+			}
+		});
+		HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+		Submit("reader@example.com", "R12");
+		listener.Stop();
 		Assert.Equal("Server Error", Message);
 		Assert.False(Loading);
 	}

@@ -205,6 +205,11 @@ namespace UnityEngine
 			return c;
 		}
 
+		public void StopAllCoroutines()
+		{
+			Engine.coroutines.RemoveAll(c => c.owner == this);
+		}
+
 		public static void print(object message) { Debug.Log(message); }
 	}
 
