@@ -46,36 +46,35 @@ public class Demo : MonoBehaviour {
 		if(RegisterWebService.error == null)
 				{
 			
-				((InputField)EmailAddress.transform.GetComponent<InputField>()).text = string.Empty ;
-				((InputField)ReferralCode.transform.GetComponent<InputField>()).text = string.Empty ;
+				EmailAddress.transform.GetComponent<InputField>().text = string.Empty ;
+				ReferralCode.transform.GetComponent<InputField>().text = string.Empty ;
 
 			
 			// A body that is not JSON, or a status other than 1 and 0, leaves this message.
 			requiredfieldForLogin.text = "Server Error";
 			Loadingbar.SetActive(false);
-            JSONNode RegisterpopUP = JSON.Parse(RegisterWebService.text);
-			print ("1==="+RegisterWebService.text.ToString()+" : "+RegisterpopUP["status"].AsInt);
+            JSONNode RegisterResponse = JSON.Parse(RegisterWebService.text);
+			print ("1==="+RegisterWebService.text+" : "+RegisterResponse["status"].AsInt);
 				// Statuses 1 and 0 both show responsemessage instead.
-				if(RegisterpopUP["status"].AsInt == 1)
+				if(RegisterResponse["status"].AsInt == 1)
 			{
-				print ("2==="+RegisterpopUP["status"].AsInt);
+				print ("2==="+RegisterResponse["status"].AsInt);
 
-				print ("SUCESS"+RegisterpopUP["responsemessage"].Value.ToString() +" : "+RegisterpopUP[0].Value + " : "+RegisterpopUP[1].Value);	
+				print ("SUCESS"+RegisterResponse["responsemessage"].Value +" : "+RegisterResponse[0].Value + " : "+RegisterResponse[1].Value);	
 
-				string username = RegisterpopUP["responsemessage"].Value;
-				print ("--------"+username);
-				print ("--------"+RegisterpopUP["responsemessage"].Value.ToString());
+				string message = RegisterResponse["responsemessage"].Value;
+				print ("--------"+message);
+				print ("--------"+RegisterResponse["responsemessage"].Value);
 
-				requiredfieldForLogin.text = username.ToString();
+				requiredfieldForLogin.text = message;
 
 				Loadingbar.SetActive(false);
 
 
-			}else if(RegisterpopUP["status"].AsInt == 0)
+			}else if(RegisterResponse["status"].AsInt == 0)
 			{
-				print ("InComplte registration"+RegisterpopUP["status"].AsInt+" : "+RegisterpopUP["responsemessage"].Value);	
-				string username = RegisterpopUP["responsemessage"].Value;
-				requiredfieldForLogin.text = username.ToString();
+				print ("InComplte registration"+RegisterResponse["status"].AsInt+" : "+RegisterResponse["responsemessage"].Value);	
+				requiredfieldForLogin.text = RegisterResponse["responsemessage"].Value;
 
 				Loadingbar.SetActive(false);
 				
@@ -112,8 +111,8 @@ public class Demo : MonoBehaviour {
 
 
 
-		userId = ((InputField)EmailAddress.transform.GetComponent<InputField>()).text.ToString();
-		Referral_code = ((InputField)ReferralCode.transform.GetComponent<InputField>()).text.ToString();
+		userId = EmailAddress.transform.GetComponent<InputField>().text;
+		Referral_code = ReferralCode.transform.GetComponent<InputField>().text;
 		
 		// Only an empty address is rejected here. Any other text goes to the server unchanged.
 		if(userId == string.Empty)
