@@ -35,10 +35,10 @@ public class Page_7_Bun : MonoBehaviour {
         // Each direct child of "Notes (1)" must have at least one child with an Image, or
         // GetChild(0) throws. GameObject.Find returns null when that object is missing or
         // inactive, and the loop then throws.
-        foreach (var note in GameObject.Find("Notes (1)").transform)
+        foreach (Transform note in GameObject.Find("Notes (1)").transform)
         {
-            Debug.Log("2" + ((Transform)note).GetChild(0).name);
-            ((Transform)note).GetChild(0).GetComponent<Image>().sprite = NormalSprite;
+            Debug.Log("2" + note.GetChild(0).name);
+            note.GetChild(0).GetComponent<Image>().sprite = NormalSprite;
         }
     }
 

@@ -46,10 +46,10 @@ public class Page_7_MM : MonoBehaviour {
         Debug.Log("1");
         // Every note is reset to the single NormalSprite, not to its colour's normal sprite. Each
         // child of "Notes (1)" needs a child with an Image.
-        foreach (var note in GameObject.Find("Notes (1)").transform)
+        foreach (Transform note in GameObject.Find("Notes (1)").transform)
         {
-            Debug.Log("2"+((Transform)note).GetChild(0).name);
-            ((Transform)note).GetChild(0).GetComponent<Image>().sprite = NormalSprite;
+            Debug.Log("2"+note.GetChild(0).name);
+            note.GetChild(0).GetComponent<Image>().sprite = NormalSprite;
         }
     }
 
@@ -67,7 +67,7 @@ public class Page_7_MM : MonoBehaviour {
         FBluesticker.SetActive(true);
     }
     public void FBlue() {
-        FBluesticker.SetActive(false); ;
+        FBluesticker.SetActive(false);
     }
     public void HighlightBlue()
     {
