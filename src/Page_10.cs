@@ -33,8 +33,8 @@ public class Page_10 : BaseMono
 
         if (Input.GetMouseButtonUp(0))
         {
-            Vector2 temp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            RaycastHit2D objRaycast = Physics2D.Raycast(temp, Vector2.zero);
+            Vector2 touchPoint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            RaycastHit2D objRaycast = Physics2D.Raycast(touchPoint, Vector2.zero);
 
             // Taps on tone or black-key colliders are left to other handlers, so this page ignores
             // them.

@@ -125,8 +125,8 @@ public class Page_11 : BaseMono
 
         if (Input.GetMouseButtonUp(0))
         {
-            Vector2 temp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            RaycastHit2D objRaycast = Physics2D.Raycast(temp, Vector2.zero);
+            Vector2 touchPoint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            RaycastHit2D objRaycast = Physics2D.Raycast(touchPoint, Vector2.zero);
 
             // The open pose is swapped for the main teacher on tap.
             if (objRaycast && ui.IsTouchEnabled() && objRaycast.collider.name.Contains("Page_11_MM_Open"))
